@@ -16,7 +16,7 @@ namespace Cadastro_DB.Libs
         {
             SqlConnectionStringBuilder myConnectionString = new SqlConnectionStringBuilder
             {
-                DataSource = SERVIDOR,
+                DataSource = Environment.GetEnvironmentVariable("SERVIDOR") ?? SERVIDOR,
                 InitialCatalog = BANCO,
                 UserID = USUARIO,
                 Password = SENHA
