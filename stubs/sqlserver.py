@@ -1,4 +1,4 @@
-# SQL Server stand-in: TDS for System.Data.SqlClient in front of SQLite.
+# SQL Server stand-in: TDS in front of SQLite.
 import socket, sqlite3, struct
 db = sqlite3.connect(':memory:')
 u = lambda s: str(s).encode('utf-16le')

@@ -8,7 +8,7 @@ namespace Cadastro_DB.Libs
         public const string SERVIDOR = @"db-host.example\SQLEXPRESS";
         public const string BANCO = "CalreLor";
         public const string USUARIO = "sa";
-        public const string SENHA = "<password>";
+        public const string SENHA = "";
 
         public SqlConnection conexao;
 
@@ -18,8 +18,8 @@ namespace Cadastro_DB.Libs
             {
                 DataSource = Environment.GetEnvironmentVariable("SERVIDOR") ?? SERVIDOR,
                 InitialCatalog = BANCO,
-                UserID = USUARIO,
-                Password = SENHA
+                UserID = Environment.GetEnvironmentVariable("USUARIO") ?? USUARIO,
+                Password = Environment.GetEnvironmentVariable("SENHA") ?? SENHA
             };
             conexao = new SqlConnection(myConnectionString.ToString());
             conexao.Open();
