@@ -14,14 +14,14 @@ namespace Cadastro_DB.Libs
 
         public ServicosBD()
         {
-            SqlConnectionStringBuilder myConnectionString = new SqlConnectionStringBuilder
+            SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder
             {
                 DataSource = Environment.GetEnvironmentVariable("SERVIDOR") ?? SERVIDOR,
                 InitialCatalog = BANCO,
                 UserID = Environment.GetEnvironmentVariable("USUARIO") ?? USUARIO,
                 Password = Environment.GetEnvironmentVariable("SENHA") ?? SENHA
             };
-            conexao = new SqlConnection(myConnectionString.ToString());
+            conexao = new SqlConnection(builder.ToString());
             conexao.Open();
         }
 
